@@ -190,6 +190,7 @@ namespace slide_show_maker
             this.iconbox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.iconbox.TabIndex = 7;
             this.iconbox.TabStop = false;
+            this.iconbox.WaitOnLoad = true;
             // 
             // label4
             // 
@@ -289,6 +290,7 @@ namespace slide_show_maker
             this.musicloopcheck.TabIndex = 7;
             this.musicloopcheck.Text = "loop music";
             this.musicloopcheck.UseVisualStyleBackColor = true;
+            this.musicloopcheck.CheckedChanged += new System.EventHandler(this.escapecheck_CheckedChanged);
             // 
             // musicpath
             // 

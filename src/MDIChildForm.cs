@@ -55,8 +55,8 @@ namespace slide_show_maker
             InitializeComponent();
             // icon.ico must sit in the startup folder, or Image.FromFile throws and the form can't
             // be created. getfile and compile read ImageLocation, not Image.
-            iconbox.Image = Image.FromFile(Application.StartupPath+"\\icon.ico");
-            iconbox.ImageLocation = Application.StartupPath + "\\icon.ico";
+            iconbox.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "icon.ico"));
+            iconbox.ImageLocation = System.IO.Path.Combine(Application.StartupPath, "icon.ico");
         }
 
         private sealed class FileBinder : SerializationBinder    //Only lets the project file's own types be read back
@@ -244,8 +244,10 @@ namespace slide_show_maker
             if (index >= 0)                                  //if the index is Ok
             {
                 // Example: A,B,C with C at index 2 ends as A,C,B with index 1 selected.
+                // Inserting one place up pushes the original one place down, so it is removed at
+                // index + 2, whatever the list does with the selection meanwhile.
                 filelistbox.Items.Insert(index, filelistbox.SelectedItem);  //Insert the selected item to new location
-                filelistbox.Items.RemoveAt(filelistbox.SelectedIndex);          //Remove the old selected item
+                filelistbox.Items.RemoveAt(index + 2);          //Remove the old selected item
                 filelistbox.SelectedIndex = index;
                 isdirty = true;          //set content as modified
             }
