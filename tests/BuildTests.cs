@@ -14,24 +14,11 @@ using static slide_show_maker.Tests.Helpers;
 namespace slide_show_maker.Tests
 {
     /// <summary>Jobs 9 and 10: Build, and the slideshow that it writes.</summary>
-    public class BuildTests : IDisposable
+    public class BuildTests : WindowTests
     {
-        readonly string folder = Folder();
-        readonly Form1 main = new Form1();
-
-        public BuildTests()
-        {
-            main.Show();
-        }
-
-        public void Dispose()
-        {
-            Answering(DialogResult.No, "", main.Dispose);
-        }
-
         /// <summary>
         /// A project of slides 10, 20 and 30 pixels wide, the third a PNG, with the named check
-        /// boxes and radio buttons checked, and a music file when music is on.
+        /// boxes and radio buttons checked, and a music file named in the music box.
         /// </summary>
         MDIChildForm Project(int slides, params string[] checks)
         {

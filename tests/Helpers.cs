@@ -122,4 +122,24 @@ namespace slide_show_maker.Tests
             Xunit.Assert.True(done());
         }
     }
+
+    /// <summary>
+    /// Each test gets a main window, shown as the program shows it, and a folder for its files.
+    /// </summary>
+    public abstract class WindowTests : IDisposable
+    {
+        protected readonly string folder = Helpers.Folder();
+        protected readonly Form1 main = new Form1();
+
+        protected WindowTests()
+        {
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            Helpers.Answering(DialogResult.No, "", main.Dispose);
+            Directory.Delete(folder, true);
+        }
+    }
 }

@@ -10,22 +10,8 @@ using static slide_show_maker.Tests.Helpers;
 namespace slide_show_maker.Tests
 {
     /// <summary>Jobs 1 to 8: the main window and the children that edit projects.</summary>
-    public class ProjectTests : IDisposable
+    public class ProjectTests : WindowTests
     {
-        readonly string folder = Folder();
-        readonly Form1 main = new Form1();
-
-        public ProjectTests()
-        {
-            main.Show();
-        }
-
-        public void Dispose()
-        {
-            Answering(DialogResult.No, "", main.Dispose);
-            Directory.Delete(folder, true);
-        }
-
         static ListBox List(MDIChildForm child)
         {
             return Get<ListBox>(child, "filelistbox");
