@@ -61,8 +61,9 @@ namespace slide_show_maker.Tests
             string music = Path.Combine(folder, "music.mp3");
             File.WriteAllText(music, "music");
             string icon = Icon();
+            string[] checks = new[] { "escapecheck", "slideloopcheck", "stretchcheck", "backmusiccheck", "musicloopcheck" };
             Get<Button>(child, "backcolorbutton").BackColor = Color.FromArgb(255, 10, 20, 30);
-            foreach (string check in new[] { "escapecheck", "slideloopcheck", "stretchcheck", "backmusiccheck", "musicloopcheck" })
+            foreach (string check in checks)
             {
                 Get<CheckBox>(child, check).Checked = true;
             }
@@ -79,7 +80,7 @@ namespace slide_show_maker.Tests
 
             Assert.Equal(images, Items(opened));
             Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), Get<Button>(opened, "backcolorbutton").BackColor.ToArgb());
-            foreach (string check in new[] { "escapecheck", "slideloopcheck", "stretchcheck", "backmusiccheck", "musicloopcheck" })
+            foreach (string check in checks)
             {
                 Assert.True(Get<CheckBox>(opened, check).Checked, check);
             }
