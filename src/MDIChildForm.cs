@@ -341,14 +341,18 @@ namespace slide_show_maker
         
         private void BuildButton_Click(object sender, EventArgs e)   //Build button is being pressed
         {
+           if (backgroundWorker1.IsBusy)      //A build is still running
+           {
+               return;
+           }
            exesavedialog.FileName = "";
            if (exesavedialog.ShowDialog() == DialogResult.OK)
             {
                 statuslabel.Text = "Building...";
                 statuslabel.Visible = true;
-                // RunWorkerAsync needs the worker to be idle; it throws InvalidOperationException
-                // if a build is still running.
-                backgroundWorker1.RunWorkerAsync(exesavedialog.FileName);   //Creates a thread for building executable
+                // RunWorkerAsync needs the worker to be idle, as checked above. The worker gets a
+                // copy of the project taken here, so that it reads no control off this thread.
+                backgroundWorker1.RunWorkerAsync(Tuple.Create(exesavedialog.FileName, getfile()));   //Creates a thread for building executable
             }
         }
 
@@ -407,58 +411,58 @@ namespace slide_show_maker
             return file;
         }
 
-        private void copyfiles()    //Copy all files in a temp directory
+        private void copyfiles(ssbfile file)    //Copy all files in a temp directory
         {
-            for (int i = 0; i < filelistbox.Items.Count; i++)
+            for (int i = 0; i < file.Files.Length; i++)
             {
                 // Slides are renamed 1.jpg to N.jpg in list order, whatever their real format.
                 // compile embeds exactly these names, so this numbering carries the slide order
                 // into the executable. Overwriting replaces files left by an earlier build.
-                File.Copy((String)filelistbox.Items[i], Form1.temp + "\\" + (i + 1) + ".jpg",true) ;    //Copies images again
+                File.Copy(file.Files[i], Form1.temp + "\\" + (i + 1) + ".jpg",true) ;    //Copies images again
             }
-            if (backmusiccheck.Checked)
+            if (file.Set.Music)
             {
-                File.Copy(musicpath.Text, Form1.temp + "\\music.mp3",true);   //Copies music file if is added
+                File.Copy(file.Pathtomusic, Form1.temp + "\\music.mp3",true);   //Copies music file if is added
             }
          
         }
 
-        private void deletefiles()     //Deletes temp files
+        private void deletefiles(ssbfile file)     //Deletes temp files
         {
-            for (int i = 0; i < filelistbox.Items.Count; i++)
+            for (int i = 0; i < file.Files.Length; i++)
             {
                 File.Delete(Form1.temp + "\\" + (i + 1) + ".jpg");    //Deletes all images
             }
-            if (backmusiccheck.Checked)
+            if (file.Set.Music)
             {
                 File.Delete(Form1.temp + "\\music.mp3");          //Deletes the music file
             }
             File.Delete(Form1.temp + "\\settings.xml");      //Deletes the settings xml file
         }
 
-        private bool compile(String path)  //Compiles source code with all neede resources 
+        private bool compile(String path, ssbfile file)  //Compiles source code with all neede resources 
         {
             bool suc = false;
             using (Microsoft.CSharp.CSharpCodeProvider code = new Microsoft.CSharp.CSharpCodeProvider()) //Create code provide to be ruonable 
             {
                 CompilerParameters parameters = new CompilerParameters();
                 String iconpath = "";
-                if (!String.IsNullOrEmpty(iconbox.ImageLocation) && File.Exists(iconbox.ImageLocation))    //Set path to icon
+                if (!String.IsNullOrEmpty(file.Pathtoicon) && File.Exists(file.Pathtoicon))    //Set path to icon
                 {
-                    iconpath = iconbox.ImageLocation;
+                    iconpath = file.Pathtoicon;
                 }
                 parameters.CompilerOptions = "/target:winexe /win32icon:\""+iconpath+"\"";   //add icon path to build options
                 parameters.GenerateExecutable = true;
                 parameters.IncludeDebugInformation = false;
                 // j runs from 1 to Count to match the names copyfiles writes. A file added by path
                 // is embedded under its file name, e.g. "3.jpg" for the third slide.
-                for (int j = 1; j < filelistbox.Items.Count + 1; j++)         //Embed all images in executable
+                for (int j = 1; j < file.Files.Length + 1; j++)         //Embed all images in executable
                 {
                     parameters.EmbeddedResources.Add(Form1.temp + "\\" + j + ".jpg");
                 }
-                if (backmusiccheck.Checked)
+                if (file.Set.Music)
                 {
-                    if (File.Exists(musicpath.Text))
+                    if (File.Exists(file.Pathtomusic))
                     {
                         parameters.EmbeddedResources.Add(Form1.temp + "\\music.mp3");   //Embed music file if is added
                     }
@@ -577,11 +581,11 @@ namespace slide_show_maker
             // The order matters. settings.xml and the copies must exist before compile embeds
             // them, and deletefiles removes them afterwards. If a step throws, the remaining steps
             // are skipped and the exception reaches RunWorkerCompleted as e.Error.
-            Settings set = getsettings();  //get setings from UI
-            Serialize(set);     //serialize the settings file
-            copyfiles();        //Copy all reqired files in temporary directory
-            e.Result = compile((String)e.Argument);         //compile executable and returns the result
-            deletefiles();      //deletes temporary files
+            Tuple<String, ssbfile> build = (Tuple<String, ssbfile>)e.Argument;  //the executable's path and the project copied from the UI
+            Serialize(build.Item2.Set);     //serialize the settings file
+            copyfiles(build.Item2);        //Copy all reqired files in temporary directory
+            e.Result = compile(build.Item1, build.Item2);         //compile executable and returns the result
+            deletefiles(build.Item2);      //deletes temporary files
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)   //method called when background worker completed building process

@@ -41,7 +41,7 @@ namespace slide_show_maker.Tests
         string Build(MDIChildForm child)
         {
             string exe = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".exe");
-            DoWorkEventArgs e = new DoWorkEventArgs(exe);
+            DoWorkEventArgs e = new DoWorkEventArgs(Tuple.Create(exe, (ssbfile)Call(child, "getfile")));
             Call(child, "backgroundWorker1_DoWork", child, e);
             Assert.True((bool)e.Result);
             return exe;
@@ -73,19 +73,26 @@ namespace slide_show_maker.Tests
         }
 
         [Fact]
-        public void Build_WritesAnExeHoldingTheSlidesSettingsAndMusic()
+        public void Build_WritesAnExeHoldingTheSlidesSettingsAndMusic_WhateverIsEditedOrPressedMeanwhile()
         {
             MDIChildForm child = Project(3, "backmusiccheck", "musicloopcheck", "slideloopcheck");
             Label status = Get<Label>(child, "statuslabel");
             string exe = Path.Combine(folder, "show.exe");
             SynchronizationContext context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Exception again = null;
             try
             {
-                Assert.Equal(new[] { "Success" }, Answering(DialogResult.OK, exe, delegate
+                Answering(DialogResult.OK, exe, delegate
                 {
                     Click(child, "BuildButton_Click");
                     Assert.Equal("Building...", status.Text);
+                    Get<ListBox>(child, "filelistbox").Items.Clear();
+                });
+                // Pressed again while it builds; a dialog shown again gets a timer of its own.
+                Assert.Equal(new[] { "Success" }, Answering(DialogResult.OK, exe, delegate
+                {
+                    again = Record.Exception(() => Click(child, "BuildButton_Click"));
                     Pump(() => status.Text != "Building...");
                 }));
             }
@@ -94,6 +101,7 @@ namespace slide_show_maker.Tests
                 SynchronizationContext.SetSynchronizationContext(context);
             }
 
+            Assert.Null(again);
             Assert.Equal("Build succedded", status.Text);
             Assert.Equal(new[] { "1.jpg", "2.jpg", "3.jpg", "music.mp3", "settings.xml" }, Assembly.LoadFile(exe).GetManifestResourceNames().OrderBy(n => n));
             Assert.Empty(Directory.GetFileSystemEntries(Form1.temp));
