@@ -95,15 +95,17 @@ namespace slide_show_maker
                 this.Text = path;
                 if (File.Exists(path))                            //If the file exists open and desearialize it
                 {
-                    Stream myFileStream = File.Open(path, FileMode.Open);
+                    Stream myFileStream = null;
                     ssbfile settings = null;
                     try
                     {
+                        // Read only, so a read-only file or one that another program reads opens too.
+                        myFileStream = File.OpenRead(path);
                         BinaryFormatter my = new BinaryFormatter();
                         my.Binder = new FileBinder();
                         settings = my.Deserialize(myFileStream) as ssbfile;              //Performs deserialization and cast it to file object
                     }
-                    catch (SerializationException)                   //If any SerializationException occures show an error message
+                    catch (Exception ex) when (ex is SerializationException || ex is IOException || ex is UnauthorizedAccessException)   //If the file can't be read or deserialized show an error message
                     {
                         MessageBox.Show("The file can not be opened", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                        
@@ -111,9 +113,12 @@ namespace slide_show_maker
                     }
                     finally
                     {
-                        // The stream is closed here on every path, including after the error
-                        // return above.
-                        myFileStream.Close();
+                        // The stream is closed here on every path where it was opened,
+                        // including after the error return above.
+                        if (myFileStream != null)
+                        {
+                            myFileStream.Close();
+                        }
                         if (settings != null)
                         {
                             setsettings(settings);   //Load readed file in app settings

@@ -76,7 +76,11 @@ namespace slide_show_maker.Tests
             Answering(DialogResult.OK, path, Menu("&Save").PerformClick);
             Assert.Equal(path + ".ssb", child.Path);
             Assert.True(child.Exists);
-            MDIChildForm opened = main.opendocument(path + ".ssb");
+            MDIChildForm opened;
+            using (File.OpenRead(path + ".ssb"))          //another program reads it
+            {
+                opened = main.opendocument(path + ".ssb");
+            }
 
             Assert.Equal(images, Items(opened));
             Assert.Equal(Color.FromArgb(255, 10, 20, 30).ToArgb(), Get<Button>(opened, "backcolorbutton").BackColor.ToArgb());
@@ -92,14 +96,21 @@ namespace slide_show_maker.Tests
         }
 
         [Fact]
-        public void Open_RefusesAMissingFileAndAFileThatIsNoProject()
+        public void Open_RefusesAMissingFileAFileThatIsNoProjectAndALockedOne()
         {
-            string text = Path.Combine(folder, "text.ssb");
+            string text = Path.Combine(folder, "text.ssb"), locked = Path.Combine(folder, "locked.ssb");
             File.WriteAllText(text, "no project");
-            Assert.Equal(new[] { "Error", "Error" }, Answering(DialogResult.OK, "", delegate
+            MDIChildForm project = main.newdocument();
+            main.savedocument(project, locked);
+            project.Close();
+            Assert.Equal(new[] { "Error", "Error", "Error" }, Answering(DialogResult.OK, "", delegate
             {
                 Assert.Null(main.opendocument(Path.Combine(folder, "missing.ssb")));
                 Assert.Null(main.opendocument(text));
+                using (File.Open(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Assert.Null(main.opendocument(locked));
+                }
             }));
             Assert.Empty(main.MdiChildren);
         }
