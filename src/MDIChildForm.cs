@@ -236,7 +236,12 @@ namespace slide_show_maker
                 {
                     previewbox.SizeMode = PictureBoxSizeMode.StretchImage;
                 }
+                Image old = previewbox.Image;
                 previewbox.Image = im;   
+                if (old != null)
+                {
+                    old.Dispose();       //Release the previous preview and its file
+                }
             }
             filelistbox.Focus();  //set the focus to the list 
         }
@@ -484,9 +489,8 @@ namespace slide_show_maker
                 parameters.TreatWarningsAsErrors = false; /// Do not threat warnings as errors
                 CompilerResults results = code.CompileAssemblyFromSource(parameters, slide_show_maker.Properties.Resources.Program);   //Performs the actual compile process
 
-                // CompilerResults.Errors also holds warnings, so a compile that reports only
-                // warnings is counted as failed as well.
-                if (results.Errors.Count > 0)             //Is there any errors while building ?
+                // CompilerResults.Errors also holds warnings; only errors count as a failed build.
+                if (results.Errors.HasErrors)             //Is there any errors while building ?
                 {
                     suc = false;
                 }
