@@ -80,7 +80,7 @@ namespace slide_show_maker
             this.upbutton.TabIndex = 3;
             this.upbutton.Text = "move up";
             this.upbutton.UseVisualStyleBackColor = true;
-            this.upbutton.Click += new System.EventHandler(this.button1_Click);
+            this.upbutton.Click += new System.EventHandler(this.upbutton_Click);
             // 
             // downbutton
             // 

@@ -246,7 +246,7 @@ namespace slide_show_maker
             filelistbox.Focus();  //set the focus to the list 
         }
 
-        private void button1_Click(object sender, EventArgs e)   //Move selected image up ("move up" button)
+        private void upbutton_Click(object sender, EventArgs e)   //Move selected image up ("move up" button)
         {
             int index = filelistbox.SelectedIndex - 1;                            //Decrease index
             // With nothing selected the index is -2, and on the first item it is -1, so both are

@@ -165,8 +165,8 @@ namespace slide_show_maker.Tests
                 Assert.Equal(selectedAfter, list.SelectedIndex);
             }
 
-            Move("button1_Click", 2, "acb", 1);
-            Move("button1_Click", 0, "acb", 0);
+            Move("upbutton_Click", 2, "acb", 1);
+            Move("upbutton_Click", 0, "acb", 0);
             Move("downbutton_Click", 0, "cab", 1);
             Move("downbutton_Click", 2, "cab", 2);
             Move("topbutton_Click", 2, "bca", 0);
