@@ -25,7 +25,7 @@ namespace slide_show_maker
             this.previewbox = new System.Windows.Forms.PictureBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.iconbrowsebutton = new System.Windows.Forms.Button();
             this.iconbox = new System.Windows.Forms.PictureBox();
             this.label4 = new System.Windows.Forms.Label();
             this.choosecolorbutton = new System.Windows.Forms.Button();
@@ -156,7 +156,7 @@ namespace slide_show_maker
             // groupBox4
             // 
             this.groupBox4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-            this.groupBox4.Controls.Add(this.button1);
+            this.groupBox4.Controls.Add(this.iconbrowsebutton);
             this.groupBox4.Controls.Add(this.iconbox);
             this.groupBox4.Controls.Add(this.label4);
             this.groupBox4.Controls.Add(this.choosecolorbutton);
@@ -172,15 +172,15 @@ namespace slide_show_maker
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Miscelanous";
             // 
-            // button1
+            // iconbrowsebutton
             // 
-            this.button1.Location = new System.Drawing.Point(152, 88);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 8;
-            this.button1.Text = "browse";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.iconbrowsebutton.Location = new System.Drawing.Point(152, 88);
+            this.iconbrowsebutton.Name = "iconbrowsebutton";
+            this.iconbrowsebutton.Size = new System.Drawing.Size(75, 23);
+            this.iconbrowsebutton.TabIndex = 8;
+            this.iconbrowsebutton.Text = "browse";
+            this.iconbrowsebutton.UseVisualStyleBackColor = true;
+            this.iconbrowsebutton.Click += new System.EventHandler(this.iconbrowsebutton_Click);
             // 
             // iconbox
             // 
@@ -509,7 +509,7 @@ namespace slide_show_maker
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private System.Windows.Forms.PictureBox iconbox;
         private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button iconbrowsebutton;
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.Windows.Forms.SaveFileDialog exesavedialog;
     }

@@ -547,7 +547,7 @@ namespace slide_show_maker
             }
         }
 
-        private void button1_Click_1(object sender, EventArgs e) //Browse for icon file
+        private void iconbrowsebutton_Click(object sender, EventArgs e) //Browse for icon file
         {
             OpenFileDialog open = new OpenFileDialog();
             open.Filter = "Icons|*.ico";

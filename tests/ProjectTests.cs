@@ -184,7 +184,7 @@ namespace slide_show_maker.Tests
             Get<CheckBox>(child, "backmusiccheck").Checked = true;
             Assert.True(Get<CheckBox>(child, "musicloopcheck").Enabled);
             Answering(DialogResult.OK, music, () => Click(child, "musicbrowsebutton_Click"));
-            Answering(DialogResult.OK, icon, () => Click(child, "button1_Click_1"));
+            Answering(DialogResult.OK, icon, () => Click(child, "iconbrowsebutton_Click"));
             Get<ColorDialog>(child, "colorDialog1").Color = Color.FromArgb(255, 10, 20, 30);
             Answering(DialogResult.OK, "", () => Click(child, "choosecolorbutton_Click"));
             Get<CheckBox>(child, "escapecheck").Checked = true;
