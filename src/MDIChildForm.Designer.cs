@@ -241,7 +241,7 @@ namespace slide_show_maker
             this.stretchcheck.TabIndex = 2;
             this.stretchcheck.Text = "Stretch images\r\nto whole screen";
             this.stretchcheck.UseVisualStyleBackColor = true;
-            this.stretchcheck.CheckedChanged += new System.EventHandler(this.escapecheck_CheckedChanged);
+            this.stretchcheck.CheckedChanged += new System.EventHandler(this.optioncheck_CheckedChanged);
             // 
             // escapecheck
             // 
@@ -252,7 +252,7 @@ namespace slide_show_maker
             this.escapecheck.TabIndex = 1;
             this.escapecheck.Text = "disable escape key";
             this.escapecheck.UseVisualStyleBackColor = true;
-            this.escapecheck.CheckedChanged += new System.EventHandler(this.escapecheck_CheckedChanged);
+            this.escapecheck.CheckedChanged += new System.EventHandler(this.optioncheck_CheckedChanged);
             // 
             // slideloopcheck
             // 
@@ -263,7 +263,7 @@ namespace slide_show_maker
             this.slideloopcheck.TabIndex = 0;
             this.slideloopcheck.Text = "loop slideshow";
             this.slideloopcheck.UseVisualStyleBackColor = true;
-            this.slideloopcheck.CheckedChanged += new System.EventHandler(this.escapecheck_CheckedChanged);
+            this.slideloopcheck.CheckedChanged += new System.EventHandler(this.optioncheck_CheckedChanged);
             // 
             // groupBox3
             // 
@@ -290,7 +290,7 @@ namespace slide_show_maker
             this.musicloopcheck.TabIndex = 7;
             this.musicloopcheck.Text = "loop music";
             this.musicloopcheck.UseVisualStyleBackColor = true;
-            this.musicloopcheck.CheckedChanged += new System.EventHandler(this.escapecheck_CheckedChanged);
+            this.musicloopcheck.CheckedChanged += new System.EventHandler(this.optioncheck_CheckedChanged);
             // 
             // musicpath
             // 

@@ -559,7 +559,7 @@ namespace slide_show_maker
             }
         }
 
-        private void escapecheck_CheckedChanged(object sender, EventArgs e)
+        private void optioncheck_CheckedChanged(object sender, EventArgs e)
         {
             isdirty = true;
         }
