@@ -101,9 +101,9 @@ namespace slide_show_maker
                     {
                         // Read only, so a read-only file or one that another program reads opens too.
                         myFileStream = File.OpenRead(path);
-                        BinaryFormatter my = new BinaryFormatter();
-                        my.Binder = new FileBinder();
-                        settings = my.Deserialize(myFileStream) as ssbfile;              //Performs deserialization and cast it to file object
+                        BinaryFormatter formatter = new BinaryFormatter();
+                        formatter.Binder = new FileBinder();
+                        settings = formatter.Deserialize(myFileStream) as ssbfile;              //Performs deserialization and cast it to file object
                     }
                     catch (Exception ex) when (ex is SerializationException || ex is IOException || ex is UnauthorizedAccessException)   //If the file can't be read or deserialized show an error message
                     {
@@ -397,10 +397,10 @@ namespace slide_show_maker
         private void Serialize(Settings set)    //Serializes settings file 
         {
             // FileMode.Create truncates a settings.xml left from an earlier build.
-            Stream my = File.Open(Form1.temp + "\\settings.xml", FileMode.Create);  //Opens or creates a file for writing
+            Stream stream = File.Open(Form1.temp + "\\settings.xml", FileMode.Create);  //Opens or creates a file for writing
             System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(Settings)); //Creates aserializing object
-            ser.Serialize(my, set);    //Performs a serialization to the stream
-            my.Close();       //Closes the stream
+            ser.Serialize(stream, set);    //Performs a serialization to the stream
+            stream.Close();       //Closes the stream
         }
 
         private ssbfile getfile()       //Gets anew file object to be serialized in the ssb file 
@@ -568,10 +568,10 @@ namespace slide_show_maker
         {
             // FileMode.Create overwrites an existing project. FileShare.None keeps others from
             // opening the file until it is closed.
-            Stream my = File.Open(path, FileMode.Create, FileAccess.Write, FileShare.None);
-            BinaryFormatter form = new BinaryFormatter();
-            form.Serialize(my, getfile());
-            my.Close();
+            Stream stream = File.Open(path, FileMode.Create, FileAccess.Write, FileShare.None);
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Serialize(stream, getfile());
+            stream.Close();
             isdirty = false;
         }
 
