@@ -13,7 +13,7 @@ using static slide_show_maker.Tests.Helpers;
 
 namespace slide_show_maker.Tests
 {
-    /// <summary>Jobs 9 and 10: Build, and the slideshow that it writes.</summary>
+    /// <summary>Build, and the slideshow that it writes.</summary>
     public class BuildTests : WindowTests
     {
         /// <summary>

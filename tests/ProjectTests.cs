@@ -9,7 +9,7 @@ using static slide_show_maker.Tests.Helpers;
 
 namespace slide_show_maker.Tests
 {
-    /// <summary>Jobs 1 to 8: the main window and the children that edit projects.</summary>
+    /// <summary>The main window and the children that edit projects.</summary>
     public class ProjectTests : WindowTests
     {
         static ListBox List(MDIChildForm child)
